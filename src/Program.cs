@@ -21,9 +21,13 @@ namespace GuessTheNumberGame
             {
                 Console.Write("Inserisci il tuo tentativo: ");
                 string input = Console.ReadLine();
+                if (input == null)
+                {
+                    // End of input: no guess can come any more, so the game ends here.
+                    return;
+                }
 
-                // Non-numeric input, including null at end of input, fails TryParse and does not
-                // count as an attempt.
+                // Non-numeric input fails TryParse and does not count as an attempt.
                 if (int.TryParse(input, out int guess))
                 {
                     // Incremented only for parsed guesses, including those outside 1 to 25, so the
